@@ -1,6 +1,4 @@
 using Obsalin.Utils;
-using Serenity;
-using Serenity.Services;
 
 namespace Obsalin
 {
