@@ -88,8 +88,7 @@ public class AppSession
         JmlInsert = 0;
         JmlUpdate = 0;
         JmlIgnored = 0;
-        // Stored in UTC, so any timeout check against it must use DateTime.UtcNow, not local time.
-        LastUpdate = DateTime.UtcNow;
+        LastUpdate = DateTime.Now;
     }
 
     // Helper Updates
@@ -99,6 +98,6 @@ public class AppSession
         // through.
         Results = results;
         Logs = logs;
-        LastUpdate = DateTime.UtcNow;
+        LastUpdate = DateTime.Now;
     }
 }

@@ -1,0 +1,24 @@
+using Sunny.UI;
+
+namespace Obsalin;
+
+/// <summary>
+/// The texts of the user interface, in English by default.
+/// </summary>
+public class CT : BaseConfig<CT>
+{
+    public string Options { get; set; } = "Options";
+    public string Filters { get; set; } = "Filters";
+    public string Login { get; set; } = "Login";
+    public string Username { get; set; } = "Username";
+    public string Password { get; set; } = "Password";
+    public string IsSaveOnlyHasPhone { get; set; } = "Save only with phone";
+    public string Interval { get; set; } = "Interval";
+    public string GetList { get; set; } = "Get list";
+    public string GetDetail { get; set; } = "Get detail";
+    public string NextPage { get; set; } = "Next page";
+    public string Seconds { get; set; } = "seconds";
+    public string FilterBlockedUrls { get; set; } = "Blocked URLs";
+    public string ResetDefault { get; set; } = "Reset default";
+    public string PhoneInitial { get; set; } = "Phone prefixes";
+}
