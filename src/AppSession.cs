@@ -88,7 +88,8 @@ public class AppSession
         JmlInsert = 0;
         JmlUpdate = 0;
         JmlIgnored = 0;
-        LastUpdate = DateTime.Now;
+        // Stored in UTC, so any timeout check against it must use DateTime.UtcNow, not local time.
+        LastUpdate = DateTime.UtcNow;
     }
 
     // Helper Updates
@@ -98,6 +99,6 @@ public class AppSession
         // through.
         Results = results;
         Logs = logs;
-        LastUpdate = DateTime.Now;
+        LastUpdate = DateTime.UtcNow;
     }
 }

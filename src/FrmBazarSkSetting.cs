@@ -130,7 +130,7 @@ namespace Obsalin
                 Session.Cfg.FilterUrls = FilterUrls.Text;
 
 
-                Session.LastUpdate = DateTime.Now;
+                Session.LastUpdate = DateTime.UtcNow;
 
             }
             catch (Exception ex)
@@ -212,7 +212,7 @@ namespace Obsalin
 
                     if(!string.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
-                        var arr = FilterPhoneInitial.Text.Split("\n", StringSplitOptions.None);
+                        var arr = FilterPhoneInitial.Text.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
 
                         var list = new System.Collections.Generic.List<string>();
 

@@ -53,7 +53,7 @@ public class JobTests : IDisposable
     public void OkWritesTheDialogIntoTheSession()
     {
         Open();
-        var before = DateTime.Now;
+        var before = DateTime.UtcNow;
         Set("Username", "eva");
         Set("Password", "pass");
         Get<ComboBox>("PhoneFormat").SelectedIndex = 2;
@@ -70,6 +70,7 @@ public class JobTests : IDisposable
         Assert.Equal(7, cfg.IntervalDetailMax);
         Assert.Equal("a.sk,b.sk", cfg.FilterUrls);
         Assert.True(session.LastUpdate >= before);
+        Assert.Equal(DateTimeKind.Utc, session.LastUpdate.Kind);
 
         Set("Password", "");
         form.SetCfg(cfg);
@@ -143,7 +144,7 @@ public class JobTests : IDisposable
     [Fact]
     public void SetDataSwapsTheListsAndStampsLastUpdate()
     {
-        var before = DateTime.Now;
+        var before = DateTime.UtcNow;
         var results = new System.Collections.Generic.List<Lead>();
         var logs = new System.Collections.Generic.List<Log>();
         session.SetData(results, logs);
@@ -151,6 +152,7 @@ public class JobTests : IDisposable
         Assert.Same(results, session.Results);
         Assert.Same(logs, session.Logs);
         Assert.True(session.LastUpdate >= before);
+        Assert.Equal(DateTimeKind.Utc, session.LastUpdate.Kind);
     }
 
     [Fact]
