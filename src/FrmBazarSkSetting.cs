@@ -135,8 +135,7 @@ namespace Obsalin
             }
             catch (Exception ex)
             {
-                string str = $"Func{fs}, !text, {ex.Message}";
-                App.Debug(str, cat: "ERROR");
+                App.Debug($"Func{fs}, !text, {ex.Message}", cat: "ERROR");
 
             }
 
